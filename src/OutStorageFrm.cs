@@ -704,7 +704,7 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
                 string str = eachRow.Cells["BarCode"].Value.ToString();
                 if (barCode == str)
                 {
-                    eachRow.Cells[0].Selected = true;
+                    dgvSellList.CurrentCell = eachRow.Cells[0];
                     return true;
                 }
             }
@@ -735,6 +735,7 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
             dgvSellList.Rows[CurIndex].Cells["InStorageDate"].Value = curRow["InStorageDate"];
             dgvSellList.Rows[CurIndex].Cells["BatchNumber"].Value = curRow["BatchNumber"];
             dgvSellList.Rows[CurIndex].Cells["PriceCode"].Value = curRow["PriceCode"];
+            dgvSellList.CurrentCell = dgvSellList.Rows[CurIndex].Cells[0];
             if (dgvSellList.SelectedRows[0].Cells["ProductionFactory"].Value != null)
             {
                 txtProductionFactory.Text = dgvSellList.SelectedRows[0].Cells["ProductionFactory"].Value.ToString();
@@ -744,7 +745,6 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
                 txtLicenseTitle.Text = dgvSellList.SelectedRows[0].Cells["LicenseTitle"].Value.ToString();
             }
             ComputeRow(dgvSellList.Rows[CurIndex]);
-            dgvSellList.Rows[CurIndex].Cells[0].Selected = true;
             btnCancel.Enabled = true;
         }
 
@@ -992,7 +992,7 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
                 string str = eachRow.Cells["ChsMdcID"].Value.ToString();
                 if (id == str)
                 {
-                    eachRow.Cells[0].Selected = true;
+                    dgvSellChsList.CurrentCell = eachRow.Cells[0];
                     return true;
                 }
             }
@@ -1302,12 +1302,12 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
             dgvSellChsList.Rows[CurIndex].Cells["UnitCode"].Value = curRow["UnitCode"];
             dgvSellChsList.Rows[CurIndex].Cells["InStorageDate"].Value = curRow["InStorageDate"];
             dgvSellChsList.Rows[CurIndex].Cells["PriceCode"].Value = curRow["PriceCode"];
+            dgvSellChsList.CurrentCell = dgvSellChsList.Rows[CurIndex].Cells[0];
             if (dgvSellChsList.SelectedRows[0].Cells["ProductionArea"].Value != null)
             {
-                txtProductionFactory.Text = dgvSellChsList.SelectedRows[0].Cells["ProductionArea"].Value.ToString();
+                txtProductionArea.Text = dgvSellChsList.SelectedRows[0].Cells["ProductionArea"].Value.ToString();
             }
             ComputeRow(dgvSellChsList.Rows[CurIndex]);
-            dgvSellChsList.Rows[CurIndex].Cells[0].Selected = true;
             btnCancel.Enabled = true;
         }
 
