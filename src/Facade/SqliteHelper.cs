@@ -40,7 +40,13 @@ namespace CalmeVik.BRIMETEC.Facade
             SqliteCommand cmd = new SqliteCommand(sql, conn);
             for (int i = 0; i < parameters.Length; i += 2)
             {
-                cmd.Parameters.AddWithValue((string)parameters[i], parameters[i + 1] ?? DBNull.Value);
+                object value = parameters[i + 1] ?? DBNull.Value;
+                // 单精度数按其显示的有效位数保存，0.2f存为0.2而不是0.200000002980232
+                if (value is float)
+                {
+                    value = (double)(decimal)(float)value;
+                }
+                cmd.Parameters.AddWithValue((string)parameters[i], value);
             }
             return cmd;
         }
