@@ -135,7 +135,7 @@ namespace OutStorage.Tests
         [Fact]
         public void PostingWritesTheIssueLowersStockAndEmptiesTheList()
         {
-            Sql("INSERT INTO BaseInfo (BaseType, IsMdc, Code, Name) VALUES ('往来单位', 1, 'S1', '城东药店')");
+            Insert("BaseInfo", "BaseType", "往来单位", "IsMdc", true, "Code", "S1", "Name", "城东药店");
             var form = Open();
             ChooseNewOutType(form, "01", "调拨");
             Get<ComboBox>(form, "cboConnectShop").Text = "城东药店";
@@ -164,7 +164,7 @@ namespace OutStorage.Tests
         [Fact]
         public void PostingByBatchLowersTheBatchToo()
         {
-            Sql("INSERT INTO BaseInfo (BaseType, IsMdc, Code, Name) VALUES ('出库类型', 1, '02', '报损')");
+            Insert("BaseInfo", "BaseType", "出库类型", "IsMdc", true, "Code", "02", "Name", "报损");
             var form = Show(new OutStorageFrm(false, C1, BatchDate, "报损", new MdcRoomPermission(true)));
 
             Click(form, "btnOutStorage");

@@ -49,24 +49,38 @@ namespace OutStorage.Tests
             AddMdc(B, "阿司匹林", "ASPL", 15, 50, false);
             AddMdc(UNSELL, "停售药", "TSY", 2, 5, true);
             AddMdc(NOPRICE, "未定价药", "WDJ", 0, 5, false);
-            Sql("INSERT INTO MdcInStorage (BarCode, InStorageDate, BatchNumber, InPrice, Count) VALUES (@BarCode, @Date, 'B1', 7, 60)", "@BarCode", A, "@Date", "2026-01-05");
-            AddChs(C1, "当归", "DG", 0.2, 5000);
-            AddChs(C2, "党参", "DS", 0.45, 3000);
-            Sql("INSERT INTO MdcChsInStorage (ID, InStorageDate, InPrice, Count) VALUES (@ID, @Date, 0.1, 2000)", "@ID", C1, "@Date", "2026-01-05");
+            Insert("MdcInStorage", "BarCode", A, "InStorageDate", "2026-01-05", "BatchNumber", "B1", "InPrice", 7, "Count", 60);
+            AddChs(C1, "当归", "DG", 0.2, 5000, false);
+            AddChs(C2, "党参", "DS", 0.45, 3000, false);
+            Insert("MdcChsInStorage", "ID", C1, "InStorageDate", "2026-01-05", "InPrice", 0.1, "Count", 2000);
             timer.Tick += Tick;
             timer.Start();
         }
 
         protected static void AddMdc(string barCode, string name, string chsCode, double outPrice, int count, bool isUnSell)
         {
-            Sql("INSERT INTO MdcRoom (BarCode, Name, ChsCode, Standards, Unit, LicenseTitle, ProductionFactory, BatchNumber, InPrice, OutPrice, Count, InStorageDate, IsUnSell) VALUES (@BarCode, @Name, @ChsCode, '10片', '盒', 'H1', '药厂', 'B0', 8, @OutPrice, @Count, '2026-01-01', @IsUnSell)",
-                "@BarCode", barCode, "@Name", name, "@ChsCode", chsCode, "@OutPrice", outPrice, "@Count", count, "@IsUnSell", isUnSell);
+            Insert("MdcRoom", "BarCode", barCode, "Name", name, "ChsCode", chsCode, "Standards", "10片", "Unit", "盒", "LicenseTitle", "H1", "ProductionFactory", "药厂",
+                "BatchNumber", "B0", "InPrice", 8, "OutPrice", outPrice, "Count", count, "InStorageDate", "2026-01-01", "IsUnSell", isUnSell);
         }
 
-        protected static void AddChs(string id, string name, string chsCode, double outPrice, int count)
+        protected static void AddChs(string id, string name, string chsCode, double outPrice, int count, bool isUnSell)
         {
-            Sql("INSERT INTO MdcChsRoom (ID, Name, ChsCode, Standards, Unit, ProductionArea, InPrice, OutPrice, Count, InStorageDate, IsUnSell) VALUES (@ID, @Name, @ChsCode, '片', '克', '甘肃', 0.1, @OutPrice, @Count, '2026-01-01', 0)",
-                "@ID", id, "@Name", name, "@ChsCode", chsCode, "@OutPrice", outPrice, "@Count", count);
+            Insert("MdcChsRoom", "ID", id, "Name", name, "ChsCode", chsCode, "Standards", "片", "Unit", "克", "ProductionArea", "甘肃",
+                "InPrice", 0.1, "OutPrice", outPrice, "Count", count, "InStorageDate", "2026-01-01", "IsUnSell", isUnSell);
+        }
+
+        /// <summary>A row of a table, column names and values in turn, the values as parameters.</summary>
+        protected static void Insert(string table, params object[] columnValues)
+        {
+            var columns = new List<string>();
+            var parameters = new List<object>();
+            for (int i = 0; i < columnValues.Length; i += 2)
+            {
+                columns.Add((string)columnValues[i]);
+                parameters.Add("@" + columnValues[i]);
+                parameters.Add(columnValues[i + 1]);
+            }
+            Sql("INSERT INTO " + table + " (" + string.Join(", ", columns) + ") VALUES (@" + string.Join(", @", columns) + ")", parameters.ToArray());
         }
 
         protected static void Sql(string sql, params object[] parameters)
