@@ -54,7 +54,7 @@ namespace CalmeVik.BRIMETEC.Windows.Report
             {
                 AddLine(lines, sellMedicineFCD.GetSell(curRow["BarCode"].ToString()), curRow, "0.00");
             }
-            ShowReport(paperSize, "西药出库单", consumptionID, outType, connectShop, lines);
+            ShowReport(paperSize, "西药出库单", "0.00", consumptionID, outType, connectShop, lines);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace CalmeVik.BRIMETEC.Windows.Report
             {
                 AddLine(lines, sellMedicineFCD.GetSellMdcChsRoom(curRow["ChsMdcID"].ToString()), curRow, "0.0000");
             }
-            ShowReport(paperSize, "中药出库单", consumptionID, outType, connectShop, lines);
+            ShowReport(paperSize, "中药出库单", "0.0000", consumptionID, outType, connectShop, lines);
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace CalmeVik.BRIMETEC.Windows.Report
         /// <summary>
         /// 打印预览出库单
         /// </summary>
-        private static void ShowReport(BRIMETEC_PaperSize paperSize, string title, string consumptionID, string outType, string connectShop, List<string[]> lines)
+        private static void ShowReport(BRIMETEC_PaperSize paperSize, string title, string format, string consumptionID, string outType, string connectShop, List<string[]> lines)
         {
             double total = 0;
             foreach (string[] line in lines)
@@ -148,12 +148,13 @@ namespace CalmeVik.BRIMETEC.Windows.Report
                     e.HasMorePages = next < lines.Count;
                     if (!e.HasMorePages)
                     {
-                        g.DrawString("合计：" + total.ToString("0.00##"), font, Brushes.Black, COLUMNS[5], y);
+                        g.DrawString("合计：" + total.ToString(format), font, Brushes.Black, COLUMNS[5], y);
                     }
                 }
             };
             using (PrintPreviewDialog dialog = new PrintPreviewDialog())
             {
+                dialog.Text = title;
                 dialog.Document = document;
                 dialog.ShowDialog();
             }
