@@ -1524,7 +1524,6 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
             {
                 // Enter with a selected list item adds that medicine by its Code. Enter with only
                 // typed text runs a pinyin search and fills the list.
-                Application.DoEvents();
                 if (e.KeyCode == Keys.Enter)
                 {
 

@@ -38,14 +38,14 @@ namespace OutStorage.Tests
             Enter(mdcSearch, "as");
             Assert.Equal(new[] { "阿司匹林" }, mdcSearch.Items.Cast<Bind>().Select(b => b.Name));
             mdcSearch.SelectedIndex = 0;
-            Key(mdcSearch, Keys.Enter);
+            Press(mdcSearch, Keys.Enter);
 
             SelectTab(form, false);
             var chsSearch = Get<ComboBox>(form, "txtChsCode");
             Enter(chsSearch, "d");
             Assert.Equal(new[] { "党参", "当归" }, chsSearch.Items.Cast<Bind>().Select(b => b.Name));
             chsSearch.SelectedIndex = 1;
-            Key(chsSearch, Keys.Enter);
+            Press(chsSearch, Keys.Enter);
 
             Assert.Equal(new[] { B + ":1" }, Pending(true));
             Assert.Equal(new[] { C1 + ":1" }, Rows(form, false));

@@ -147,6 +147,21 @@ namespace OutStorage.Tests
             return e.Handled;
         }
 
+        /// <summary>
+        /// A key typed as on a keyboard: its down and up messages are posted to the control's window and
+        /// the message loop translates and dispatches them, so a handler sees the key's own pending messages.
+        /// </summary>
+        protected static void Press(Control control, Keys key)
+        {
+            Assembly forms = typeof(Control).Assembly;
+            Type msg = forms.GetType("System.Windows.Forms.Msg");
+            MethodInfo post = forms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Static,
+                null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            post.Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, 0x100), (IntPtr)key, (IntPtr)0x00000001 });
+            post.Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, 0x101), (IntPtr)key, (IntPtr)unchecked((int)0xC0000001) });
+            Application.DoEvents();
+        }
+
         /// <summary>Text typed into a box and Enter pressed.</summary>
         protected static void Enter(Control control, string text)
         {
