@@ -350,10 +350,12 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
             // loses the buttons. Any other role loses them when no sub-code row comes back.
             if (!(UserLogin.RoleID == 0) & dt.Rows.Count <= 0)
             {
-                // This check only ever disables the two buttons; it never turns them back on.
                 btnOutStorageType.Enabled = false;
                 btnConnectShop.Enabled = false;
+                return;
             }
+            btnOutStorageType.Enabled = true;
+            btnConnectShop.Enabled = true;
         }
 
         /// <summary>

@@ -74,6 +74,23 @@ namespace OutStorage.Tests
         }
 
         [Fact]
+        public void WesternUpkeepButtonsComeBackAfterAVisitToTheChineseTab()
+        {
+            UserLogin.RoleID = 2;
+            Insert("RolePermission", "RoleID", 2, "Code", "X1101");
+            Insert("RolePermission", "RoleID", 2, "Code", "X2101");
+            Insert("RolePermission", "RoleID", 2, "Code", "Z2101");
+            var form = Open();
+
+            SelectTab(form, false);
+            Assert.False(Get<Button>(form, "btnOutStorageType").Enabled);
+            SelectTab(form, true);
+
+            Assert.True(Get<Button>(form, "btnOutStorageType").Enabled);
+            Assert.True(Get<Button>(form, "btnConnectShop").Enabled);
+        }
+
+        [Fact]
         public void SysDispositionSwitchAtZeroRemovesItsTab()
         {
             Sql("UPDATE SysDisposition SET Value = @Value WHERE Name = @Name", "@Value", "0", "@Name", "Medicine");
