@@ -17,6 +17,7 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
             {
                 components.Dispose();
             }
+            CalmeVik.BRIMETEC.Windows.Report.ReportTemplate.Completed -= new CalmeVik.BRIMETEC.Windows.Report.ReportTemplate.CompleteHandler(Completing);
             base.Dispose(disposing);
         }
 

@@ -2202,6 +2202,7 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
                     FindOutStorageFrm frm = new FindOutStorageFrm(true, mdcRoomPerm);
                     frm.Completed += new FindOutStorageFrm.CompleteHandler(Completing);
                     frm.ShowDialog();
+                    frm.Dispose();
 
                 }
                 else
@@ -2209,6 +2210,7 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
                     FindOutStorageFrm frm = new FindOutStorageFrm(false, mdcRoomPerm);
                     frm.Completed += new FindOutStorageFrm.CompleteHandler(Completing);
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
             }
             catch (Exception ex)

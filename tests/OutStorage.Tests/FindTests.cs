@@ -16,8 +16,10 @@ namespace OutStorage.Tests
         private string[] Search(CalmeVik.BRIMETEC.Windows.OutStorage.OutStorageFrm form, DateTime begin, DateTime end)
         {
             string[] lines = null;
+            Form shown = null;
             OnDialog = dialog =>
             {
+                shown = dialog;
                 Get<DateTimePicker>(dialog, "dtpBeginDate").Value = begin;
                 Get<DateTimePicker>(dialog, "dtpEndDate").Value = end;
                 Get<Button>(dialog, "btnFind").PerformClick();
@@ -25,6 +27,7 @@ namespace OutStorage.Tests
                     .Select(r => r.Cells["ID"].Value + ":" + r.Cells["Name"].Value + ":" + r.Cells["SellCount"].Value).ToArray();
             };
             Click(form, "btnFind");
+            Assert.True(shown.IsDisposed);
             return lines;
         }
 

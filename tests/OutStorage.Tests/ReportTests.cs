@@ -31,6 +31,12 @@ namespace OutStorage.Tests
         [Fact]
         public void WesternSlipDrawsBothPendingLinesOnOnePage()
         {
+            var closed = Open();
+            var closedProgress = new List<int>();
+            closed.Completed += closedProgress.Add;
+            Answers.Enqueue(DialogResult.Yes);
+            closed.Close();
+            Boxes.Clear();
             var form = Open();
             ChooseNewOutType(form, "01", "调拨");
             Enter(Get<TextBoxComm>(form, "txtBarCode"), A);
@@ -43,6 +49,7 @@ namespace OutStorage.Tests
             Assert.Equal("西药出库单", document.DocumentName);
             Assert.Equal(new Size(950, 551), new Size(document.DefaultPageSettings.PaperSize.Width, document.DefaultPageSettings.PaperSize.Height));
             Assert.Equal(new[] { 50, 100, 100 }, progress);
+            Assert.Empty(closedProgress);
             var pages = new PreviewPrintController();
             document.PrintController = pages;
             document.Print();
