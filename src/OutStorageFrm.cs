@@ -344,8 +344,7 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
         /// </summary>
         private void CheckPermission()
         {
-            UserFCD UserFCD = new UserFCD();
-            DataTable dt = UserFCD.GetRolePermissionSubCode(UserLogin.RoleID, "X11");
+            DataTable dt = userFCD.GetRolePermissionSubCode(UserLogin.RoleID, "X11");
             // The non-short-circuit & evaluates both sides, so the query always runs. Role 0 never
             // loses the buttons. Any other role loses them when no sub-code row comes back.
             if (!(UserLogin.RoleID == 0) & dt.Rows.Count <= 0)
@@ -363,8 +362,7 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
         /// </summary>
         private void CheckChsPermission()
         {
-            UserFCD UserFCD = new UserFCD();
-            DataTable dt = UserFCD.GetRolePermissionSubCode(UserLogin.RoleID, "Z11");
+            DataTable dt = userFCD.GetRolePermissionSubCode(UserLogin.RoleID, "Z11");
             // This check sets the buttons both ways, so on each switch to the Chinese tab they
             // follow this role's sub-code.
             if (!(UserLogin.RoleID == 0) & dt.Rows.Count <= 0)
@@ -680,10 +678,9 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
                     //加载数据入数据库作为一个统计
                     AddRow(tblMdcRoom.Rows[0]);
                     int sellCount = int.Parse(nebSellCount.Text);
-                    float cost = outPrice;
-                    // The stored record uses the list price as its cost and a count of 1. Later
-                    // edits change it through outStorageFCD.Update.
-                    outStorageFCD.Insert(barCode, cost, sellCount);
+                    // The stored record takes the list price and a count of 1. Later edits change it
+                    // through outStorageFCD.Update.
+                    outStorageFCD.Insert(barCode, outPrice, sellCount);
                 }
             }
             else
@@ -1855,8 +1852,7 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
         /// <returns></returns>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            Keys key = (keyData);
-            switch (key)
+            switch (keyData)
             {
                 case Keys.Escape:
                     Close();
