@@ -2398,10 +2398,10 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
                 {
                     dgvSellChsList.SelectedRows[0].Cells["SellCount"].Value = txtSellCount.Text;
                     dgvSellChsList.SelectedRows[0].Cells["OutPrice"].Value = txtChsOutPrice.Text;
-                    string barCode = dgvSellChsList.SelectedRows[0].Cells["ChsMdcID"].Value.ToString();
+                    string id = dgvSellChsList.SelectedRows[0].Cells["ChsMdcID"].Value.ToString();
                     int number = int.Parse(txtSellCount.Text);
                     float price = float.Parse(txtChsOutPrice.Text);
-                    outStorageFCD.UpdateChs(barCode, price, number);
+                    outStorageFCD.UpdateChs(id, price, number);
                     ReChsCompute();
                 }
             }
