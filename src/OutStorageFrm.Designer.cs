@@ -1153,7 +1153,7 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "出库";
             this.Load += new System.EventHandler(this.OutStorageFrm_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SellMedicine_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OutStorageFrm_FormClosing);
             this.tabSellMdc.ResumeLayout(false);
             this.tabMdcPage.ResumeLayout(false);
             this.panel5.ResumeLayout(false);

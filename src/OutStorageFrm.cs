@@ -1863,9 +1863,9 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
         }
 
         /// <summary>
-        /// 当关闭售药窗体时
+        /// 当关闭出库窗体时
         /// </summary>
-        private void SellMedicine_FormClosing(object sender, FormClosingEventArgs e)
+        private void OutStorageFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing goes ahead only on Yes; any other answer cancels it.
             if (MessageBox.Show("是否退出售药？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
